@@ -1,0 +1,4 @@
+// A plain stand-in for Unity's UI Text.
+namespace UnityEngine.UI;
+
+public class Text : MonoBehaviour { }
