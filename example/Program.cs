@@ -16,6 +16,7 @@ public static class Program
         game.listImage = "NAI BAU GA TOM CA CUA".Split(' ').Select(face => new Sprite { name = face }).ToArray();
         var scene = new Component[] { game, game.txtShake }.Concat(dice).ToArray();
         void Send(string message) { foreach (var part in scene) part.gameObject.SendMessage(message); }
+        Input.acceleration = new Vector3(0, 0, -1); // at rest, face up
         Send("Start");
         Time.deltaTime = 1f / Application.targetFrameRate;
         string line;

@@ -40,14 +40,12 @@ public class playGame : MonoBehaviour
         QualitySettings.vSyncCount = 0;
         Application.targetFrameRate = 60;
         Camera.main.aspect = 0.5859375f;
+        resetShake();
     }
     #region Shake
     void Update()
     {
         ShakeDetector();
-        // This runs after ShakeDetector, so each frame's check measures against the filter state
-        // set here on the previous frame.
-        resetShake();
     }
 
     public void move()

@@ -27,7 +27,11 @@ public class GameTests
     }
 
     [Fact]
-    public void ShakeRollsThreeFaces() => AssertRolled(Play("0 0 -1\n2 0 -1\n"));
+    public void ShakeRollsThreeFaces()
+    {
+        AssertRolled(Play("0 0 -1\n2 0 -1\n"));
+        AssertRolled(Play("0 0 -1\n1 0 -1\n2 0 -1\n"));
+    }
 
     [Fact]
     public void TapRollsThreeFaces() => AssertRolled(Play("0 0 -1\ntap\n"));
